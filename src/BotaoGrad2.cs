@@ -51,13 +51,11 @@ namespace Meus_Controles
             PaintGradient();
         }
 
-        /// <summary>
-        /// This overload does not call InitializeComponent or PaintGradient, so components stays
-        /// null and no background is drawn until a colour or Degrade is set.
-        /// </summary>
         public BotaoGrad2(System.ComponentModel.IContainer container)
         {
             container.Add(this);
+            InitializeComponent();
+            PaintGradient();
         }
 
         #endregion

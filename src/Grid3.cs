@@ -102,10 +102,10 @@ namespace Meus_Controles
                 // old value is kept. So MaxLinhas always stays within the 1..30 range that Tamanho
                 // has blocks for. Allowing a larger value would also need a new block in Tamanho.
                 if (value < 1) {
-                    throw new ArgumentException("O valor mínimo é de 0 linha");
+                    throw new ArgumentException("O valor mínimo é de 1 linha");
                 }
                 if (value > 30) {
-                    throw new ArgumentException("O valor máximo é de 20 linhas");
+                    throw new ArgumentException("O valor máximo é de 30 linhas");
                 }
                 MaxLinhas = value;
             }

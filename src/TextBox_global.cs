@@ -41,6 +41,13 @@ namespace Meus_Controles {
             set { this.FTipo = value; }
         }
 
+        string valores = "A";
+        [DefaultValue(typeof(string), ""), Description("Valor como referência"), Category("Valor")]
+        public string Valor {
+            get { return valores; }
+            set { valores = value; }
+        }
+
         readonly Color cor_fundo = Color.SkyBlue;
         Color cor_padrao = default(Color);
 
@@ -67,13 +74,13 @@ namespace Meus_Controles {
             switch (this.FTipo) {
                 case TipoValida.DIGITOS:
                     // Lets through only digits, backspace and a comma. A comma is refused when
-                    // Text already holds one after its first character.
+                    // Text already holds one.
                     if (!Char.IsDigit(e.KeyChar))
                         if (e.KeyChar != (char)Keys.Back)
                             if (e.KeyChar != ',')
                                 e.Handled = true;
                             else
-                                if (Text.IndexOf(',') > 0)
+                                if (Text.IndexOf(',') > -1)
                                 e.Handled = true;
                     break;
                 default:
@@ -91,7 +98,10 @@ namespace Meus_Controles {
                     TestaCampoCgcCic(campo);
                     break;
                 case TipoValida.IE:
-                    MessageBox.Show("codigo ainda nao inserido");
+                    // Only warns, like the CNPJ_CPF branch. Valor holds the state code.
+                    string ie = this.Text.Replace(",", "").Replace("/", "").Replace("-", "").Replace(".", "");
+                    if (!new mascara_validar_campos().InscricaoEstadual(ie, valores))
+                        MessageBox.Show("I.E INVALIDO !!!");
                     break;
                 default:
                     break;

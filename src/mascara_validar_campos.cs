@@ -379,16 +379,15 @@ namespace Meus_Controles
 
         public bool Cpf(string cpf)
         {
-            // These Substring calls sit outside the try, so the input must have at least 11
-            // characters or the exception reaches the caller. TestaCampoCgcCic only calls this
-            // with exactly 11.
-            string aux1 = cpf.Substring(0, 9);
-            string aux2 = cpf.Substring(9, 2);
             int vlr=0;
             int i;
 
             try
             {
+                // A string shorter than 11 characters makes Substring throw, and the catch turns
+                // that into false.
+                string aux1 = cpf.Substring(0, 9);
+                string aux2 = cpf.Substring(9, 2);
                 for (i = 0; i < 9; i++)
                 {
                     vlr = vlr + Convert.ToInt32(cpf.Substring(i, 1)) * (10 - i);
@@ -585,29 +584,31 @@ namespace Meus_Controles
                         for (auxresto=0; auxresto<=7;auxresto++)
                             vlrsoma = vlrsoma + Convert.ToInt32(ie.Substring(auxresto,1)) * digito1[auxresto];
                         
-                        // The range tests run in order and the last one that matches wins, because
-                        // each assignment overwrites auxresto.
-                        if ((Convert.ToInt32(ie.Substring(0,8)) >= 3000001) || (Convert.ToInt32(ie.Substring(0,8)) >= 30117000 ))
+                        // Each range sets p (auxresto) and d (digito) together.
+                        if ((Convert.ToInt32(ie.Substring(0,8)) >= 3000001) && (Convert.ToInt32(ie.Substring(0,8)) <= 3017000 ))
+                        {
                             auxresto = 5;
+                            digito = 0;
+                        }
                         
-                        digito = 0;
-                        
-                        if ((Convert.ToInt32(ie.Substring(0,8)) >= 3017001) || (Convert.ToInt32(ie.Substring(0,8)) >= 3019022 )) 
+                        if ((Convert.ToInt32(ie.Substring(0,8)) >= 3017001) && (Convert.ToInt32(ie.Substring(0,8)) <= 3019022 )) 
+                        {
                             auxresto = 9;
+                            digito = 1;
+                        }
 
-                        digito = 1;
-
-                        if (Convert.ToInt32(ie.Substring(0,8)) >  3019023)
+                        if (Convert.ToInt32(ie.Substring(0,8)) >= 3019023)
+                        {
                             auxresto = 0;
-                        
-                        digito = 0;
+                            digito = 0;
+                        }
                         
                         // auxresto is added to the weighted sum before the remainder. A result of
                         // 10 becomes 0.
                         resto = 11 - ((auxresto + vlrsoma) % 11);
                         
                         if (resto == 10) resto = 0;
-                        // digito is always 0 at this point, so a result of 11 also becomes 0.
+                        // A result of 11 becomes the range's d.
                         if (resto == 11) resto = digito;
                         
                         if (Convert.ToString(resto) != ie.Substring(8,1))
@@ -660,7 +661,10 @@ namespace Meus_Controles
                             
                             nresto = vlrsoma % 10;
                             
-                            resto = 10 - nresto;
+                            if (nresto == 0)
+                                resto = 0;
+                            else
+                                resto = 10 - nresto;
 
                             if (Convert.ToString(resto) != ie.Substring(6,1) || Convert.ToString(digito) != ie.Substring(7,1) ) 
                                 auxcheck = false; 
@@ -690,7 +694,10 @@ namespace Meus_Controles
                                 // with weight 2 before the index-6 digit is derived.
                                 vlrsoma = vlrsoma + (Convert.ToInt32(digito) * digito2[6]);
                                 nresto = vlrsoma % 11;
-                                resto = 11 - nresto;
+                                if ((nresto == 0) || (nresto == 1))
+                                    resto = 0;
+                                else
+                                    resto = 11 - nresto;
 
                                 if (Convert.ToString(resto) != ie.Substring(6,1) || Convert.ToString(digito) != ie.Substring(7,1)) 
                                     auxcheck = false; 
