@@ -10,12 +10,9 @@ namespace Meus_Controles.Tests
 {
     public class mascara_validar_camposTests
     {
-        static mascara_validar_campos Campo(mascara_validar_campos.TipoValida tipo, string mascara, string texto)
+        static List<string> Sai(mascara_validar_campos m, DialogResult resposta = DialogResult.OK)
         {
-            mascara_validar_campos m = new mascara_validar_campos { Tipo = tipo, Mask = mascara };
-            Ajuda.Chama(m, "OnEnter", EventArgs.Empty);
-            m.Text = texto;
-            return m;
+            return Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty), resposta);
         }
 
         [Fact]
@@ -53,26 +50,25 @@ namespace Meus_Controles.Tests
         [Fact]
         public void Cnpj_cpf_confere_o_numero_ao_sair()
         {
-            mascara_validar_campos m = Campo(mascara_validar_campos.TipoValida.CNPJ_CPF, "000.000.000-00", "111.444.777-34");
-            Assert.Contains("CPF INVALIDO !!!", Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            mascara_validar_campos m = new mascara_validar_campos { Tipo = mascara_validar_campos.TipoValida.CNPJ_CPF, Mask = "000.000.000-00", Text = "111.444.777-34" };
+            Assert.Equal(new[] { "CPF INVALIDO !!!" }, Sai(m));
 
             m.Text = "111.444.777-35";
-            Assert.Empty(Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            Assert.Empty(Sai(m));
         }
 
         [Fact]
         public void Cnpj_cpf_aceita_99999_e_so_recusa_outro_tamanho_com_valor_I()
         {
-            mascara_validar_campos m = Campo(mascara_validar_campos.TipoValida.CNPJ_CPF, "", "11.222.333/0001-82");
-            m.Prench_obrigatorio = false;
-            Assert.Contains("CNPJ INVALIDO !!!", Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            mascara_validar_campos m = new mascara_validar_campos { Tipo = mascara_validar_campos.TipoValida.CNPJ_CPF, Prench_obrigatorio = false, Text = "11.222.333/0001-82" };
+            Assert.Equal(new[] { "CNPJ INVALIDO !!!" }, Sai(m));
 
             m.Text = "99999";
-            Assert.Empty(Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            Assert.Empty(Sai(m));
             m.Text = "12345";
-            Assert.Empty(Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            Assert.Empty(Sai(m));
             m.Valor = "I";
-            Assert.Contains("Número Caracteres Inválido !!!", Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            Assert.Equal(new[] { "Número Caracteres Inválido !!!" }, Sai(m));
         }
 
         [Fact]
@@ -83,12 +79,12 @@ namespace Meus_Controles.Tests
             Assert.Equal("000.000.000.000", m.Mask);
 
             m.Text = "110.042.490.114";
-            Assert.Empty(Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty)));
+            Assert.Empty(Sai(m));
 
             m.Text = "110.042.490.115";
-            Assert.Contains("I.E INVÁLIDO !!! TENTAR NOVAMENTE ?", Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty), DialogResult.Yes));
+            Assert.Equal(new[] { "I.E INVÁLIDO !!! TENTAR NOVAMENTE ?" }, Sai(m, DialogResult.Yes));
             Assert.Equal("110.042.490.115", m.Text);
-            Assert.Contains("I.E INVÁLIDO !!! TENTAR NOVAMENTE ?", Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty), DialogResult.No));
+            Assert.Equal(new[] { "I.E INVÁLIDO !!! TENTAR NOVAMENTE ?" }, Sai(m, DialogResult.No));
             Assert.Equal("", m.Text.Replace(".", "").Trim());
         }
 
@@ -96,8 +92,7 @@ namespace Meus_Controles.Tests
         {
             // Sob o Mono, atribuir Mask apaga o texto, e o tipo DATA reatribui a máscara a cada
             // mudança do texto: a data entra com a máscara já posta, antes do tipo.
-            mascara_validar_campos m = new mascara_validar_campos { Mask = "00/00/0000", Text = data, Tipo = mascara_validar_campos.TipoValida.DATA };
-            return Ajuda.Mensagens(() => Ajuda.Chama(m, "OnLeave", EventArgs.Empty));
+            return Sai(new mascara_validar_campos { Mask = "00/00/0000", Text = data, Tipo = mascara_validar_campos.TipoValida.DATA });
         }
 
         [Fact]
