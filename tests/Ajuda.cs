@@ -33,6 +33,17 @@ namespace Meus_Controles.Tests
                 wndProc.Invoke(controle, new object[] { Message.Create(controle.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
         }
 
+        /// <summary>Digita o texto na célula da primeira linha, em edição, e devolve o que ficou.</summary>
+        public static string DigitaNaCelula(DataGridView grade, int coluna, string texto)
+        {
+            grade.CurrentCell = grade[coluna, 0];
+            grade.BeginEdit(true);
+            Digita(grade.EditingControl, texto);
+            string digitado = grade.EditingControl.Text;
+            grade.EndEdit();
+            return digitado;
+        }
+
         /// <summary>
         /// Executa a ação e fecha com a resposta dada cada MessageBox que ela mostrar. Devolve o
         /// texto de cada uma, na ordem.
@@ -48,8 +59,11 @@ namespace Meus_Controles.Tests
                     {
                         if (!f.Modal) continue;
                         foreach (FieldInfo campo in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                            if (campo.FieldType == typeof(string) && campo.GetValue(f) != null && campo.GetValue(f).ToString() != "")
-                                textos.Add(campo.GetValue(f).ToString());
+                        {
+                            string texto = campo.GetValue(f) as string;
+                            if (!string.IsNullOrEmpty(texto))
+                                textos.Add(texto);
+                        }
                         f.DialogResult = resposta;
                     }
                 };

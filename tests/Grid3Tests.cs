@@ -19,16 +19,6 @@ namespace Meus_Controles.Tests
             return g;
         }
 
-        static string Digita(Grid3 g, int coluna, string texto)
-        {
-            g.CurrentCell = g[coluna, 0];
-            g.BeginEdit(true);
-            Ajuda.Digita(g.EditingControl, texto);
-            string digitado = g.EditingControl.Text;
-            g.EndEdit();
-            return digitado;
-        }
-
         [Fact]
         public void Cabecalhos_em_degrade_e_cores_das_linhas()
         {
@@ -60,11 +50,11 @@ namespace Meus_Controles.Tests
             Grid3 g = Grade();
             using (Ajuda.Mostra(g))
             {
-                Assert.Equal("ABÇ1,-", Digita(g, 0, "abç1,-"));
-                Assert.Equal("-12,34-", Digita(g, 1, "-1a2,3,4-x"));
-                Assert.Equal("1234", Digita(g, 2, "-1a2,3,4-x"));
+                Assert.Equal("ABÇ1,-", Ajuda.DigitaNaCelula(g, 0, "abç1,-"));
+                Assert.Equal("-12,34-", Ajuda.DigitaNaCelula(g, 1, "-1a2,3,4-x"));
+                Assert.Equal("1234", Ajuda.DigitaNaCelula(g, 2, "-1a2,3,4-x"));
                 g.texto_maiusculo = false;
-                Assert.Equal("ab,-", Digita(g, 2, "ab,-"));
+                Assert.Equal("ab,-", Ajuda.DigitaNaCelula(g, 2, "ab,-"));
             }
         }
 

@@ -19,12 +19,7 @@ namespace Meus_Controles.Tests
             g.Columns.Add("NOME", "Nome");
             g.Rows.Add();
             using (Ajuda.Mostra(g))
-            {
-                g.CurrentCell = g[0, 0];
-                g.BeginEdit(true);
-                Ajuda.Digita(g.EditingControl, "abç");
-                Assert.Equal("ABÇ", g.EditingControl.Text);
-            }
+                Assert.Equal("ABÇ", Ajuda.DigitaNaCelula(g, 0, "abç"));
         }
     }
 }
