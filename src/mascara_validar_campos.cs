@@ -193,9 +193,11 @@ namespace Meus_Controles
             switch (FTipo)
             {
                 case TipoValida.DATA:
-                    // Applying the mask on every text change means a value set in code before the
-                    // control gets focus is still shown with the date mask.
-                    this.Mask = "00/00/0000";
+                    // Applying the mask on a text change means a value set in code before the
+                    // control gets focus is still shown with the date mask. Only a different mask
+                    // is replaced: assigning one always empties the text under Mono.
+                    if (this.Mask != "00/00/0000")
+                        this.Mask = "00/00/0000";
 
                     // Makes the base control parse the text as a DateTime during validation and
                     // raise TypeValidationCompleted.
@@ -213,7 +215,8 @@ namespace Meus_Controles
             switch (FTipo)
             {
                 case TipoValida.DATA:
-                    this.Mask = "00/00/0000";
+                    if (this.Mask != "00/00/0000")
+                        this.Mask = "00/00/0000";
                     this.ValidatingType = typeof(System.DateTime);
                     break;
 

@@ -88,26 +88,33 @@ namespace Meus_Controles.Tests
             Assert.Equal("", m.Text.Replace(".", "").Trim());
         }
 
-        static List<string> SaiDaData(string data)
-        {
-            // Sob o Mono, atribuir Mask apaga o texto, e o tipo DATA reatribui a máscara a cada
-            // mudança do texto: a data entra com a máscara já posta, antes do tipo.
-            return Sai(new mascara_validar_campos { Mask = "00/00/0000", Text = data, Tipo = mascara_validar_campos.TipoValida.DATA });
-        }
-
         [Fact]
         public void Data_poe_a_mascara_e_recusa_data_invalida()
         {
             mascara_validar_campos m = new mascara_validar_campos { Tipo = mascara_validar_campos.TipoValida.DATA };
-            Ajuda.Chama(m, "OnEnter", EventArgs.Empty);
-            Assert.Equal("00/00/0000", m.Mask);
+            TextBox outro = new TextBox();
 
             CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             try
             {
-                Assert.Empty(SaiDaData("29/02/2024"));
-                Assert.Equal(new[] { "Data Inválida" }, SaiDaData("31/02/2024"));
+                using (Ajuda.Mostra(m, outro))
+                {
+                    m.Focus();
+                    Assert.Equal("00/00/0000", m.Mask);
+                    Assert.Empty(Ajuda.Mensagens(() => Ajuda.Digita(m, "29022024")));
+                    Assert.Equal("29/02/2024", m.Text);
+                    Assert.Empty(Ajuda.Mensagens(() => outro.Focus()));
+                    Assert.True(outro.Focused);
+
+                    m.Focus();
+                    Assert.Equal("29/02/2024", m.Text);
+                    m.SelectAll();
+                    Ajuda.Digita(m, "31022024");
+                    Assert.Equal(new[] { "Data Inválida" }, Ajuda.Mensagens(() => outro.Focus()));
+                    Assert.Equal("31/02/2024", m.Text);
+                    Assert.True(m.Focused);
+                }
             }
             finally
             {
