@@ -175,10 +175,14 @@ namespace Meus_Controles
             Bitmap bmp = new Bitmap(this.Width, this.Height);
             Graphics g = Graphics.FromImage(bmp);
             g.FillRectangle(lgb, new Rectangle(0, 0, this.Width, this.Height));
+            g.Dispose();
+            lgb.Dispose();
 
             // The gradient is drawn as BackgroundImage, so the base Button paint shows it without
             // any custom drawing in OnPaint.
+            Image anterior = BackgroundImage;
             BackgroundImage = bmp;
+            if (anterior != null) anterior.Dispose();
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 
         }

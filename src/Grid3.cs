@@ -1365,6 +1365,7 @@ namespace Meus_Controles
             if (e.RowIndex == -1) {
                 Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, ColumnHeaderColor_1, ColumnHeaderColor_2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 e.Graphics.FillRectangle(brush, e.CellBounds);
+                brush.Dispose();
                 // All four borders are set to None, so the Border part painted below draws no
                 // lines over the gradient.
                 e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.None;
@@ -1388,6 +1389,7 @@ namespace Meus_Controles
                 // RowHeaderColor_2 (RowHeaderCor_Inicial).
                 Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, RowHeaderColor_1, RowHeaderColor_2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                 e.Graphics.FillRectangle(brush, e.CellBounds);
+                brush.Dispose();
                 // Only border and foreground are painted over the gradient. Unselected row headers
                 // therefore show no selection background, focus rectangle or error icon.
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground);
@@ -1406,6 +1408,7 @@ namespace Meus_Controles
                 ColumnHeadersDefaultCellStyle.ForeColor = ColumnHeaderForeColor;
                 Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, ColumnHeaderColor_1, ColumnHeaderColor_2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 e.Graphics.FillRectangle(brush, e.CellBounds);
+                brush.Dispose();
                 e.AdvancedBorderStyle.Bottom = DataGridViewAdvancedCellBorderStyle.None;
                 e.AdvancedBorderStyle.Left = DataGridViewAdvancedCellBorderStyle.None;
                 e.AdvancedBorderStyle.Right = DataGridViewAdvancedCellBorderStyle.None;
@@ -1434,6 +1437,8 @@ namespace Meus_Controles
         /// key.
         /// </summary>
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
+            // The editor is reused from edit to edit, so the filter is first taken off it.
+            e.Control.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             if (Maiusculo) {
                 if (e.Control is DataGridViewTextBoxEditingControl) {
                     e.Control.KeyPress += new KeyPressEventHandler(Control_KeyPress);

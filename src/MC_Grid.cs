@@ -39,6 +39,8 @@ namespace Meus_Controles
         }
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
+            // The editor is reused from edit to edit, so the handler is first taken off it.
+            e.Control.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             if (e.Control is DataGridViewTextBoxEditingControl) e.Control.KeyPress += new KeyPressEventHandler(Control_KeyPress);
             // The base call raises EditingControlShowing for outside subscribers.
             base.OnEditingControlShowing(e);

@@ -836,22 +836,19 @@ namespace Meus_Controles
                         
                         resto = vlrsoma % 11;
                         
-                        if ((Convert.ToInt32(ie.Substring(0,8)) == 11094402))
+                        // A remainder of 0 gives 0, and 1 gives 1 only from 10103105 to
+                        // 10119997 (0 elsewhere); any other remainder gives 11 − remainder.
+                        if ((resto == 0) || (resto == 1))
                         {
                             if (resto == 0)//regara de resto que determina dígito igual zero                                
                                 digito = 0;
                             else 
                                 if (resto == 1)
-                                    if((Convert.ToInt32(ie.Substring(0,8)) <= 10103105) && (Convert.ToInt32(ie.Substring(0,8)) >= 10119997))
+                                    if((Convert.ToInt32(ie.Substring(0,8)) >= 10103105) && (Convert.ToInt32(ie.Substring(0,8)) <= 10119997))
                                         digito = 1;
                                     else
                                         digito = 0;
                         }
-                        
-                        // Whatever the block above set, the digit is decided again here: 0 for a
-                        // remainder of 0 or 1, otherwise 11 − remainder.
-                        if ((resto == 0) || (resto == 1))//regara de resto que determina dígito igual zero                                
-                            digito = 0;
                         else
                             digito = 11 - resto;
 

@@ -27,8 +27,10 @@ namespace Meus_Controles.Tests
                 CorHover = Color.Blue, CorClique = Color.Blue, CorFocus = Color.Blue };
             Assert.Equal("vermelho-azul", Face(b));
 
+            Image anterior = b.BackgroundImage;
             Ajuda.Chama(b, "OnMouseEnter", EventArgs.Empty);
             Assert.Equal("azul-azul", Face(b));
+            Assert.Throws<ArgumentException>(() => anterior.Width);
             Ajuda.Chama(b, "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("vermelho-azul", Face(b));
 

@@ -135,6 +135,7 @@ namespace Meus_Controles.Tests
         [InlineData("DF", "0730000100109", "0730000100100")]
         [InlineData("ES", "082312346", "082312347")]
         [InlineData("GO", "109876547", "109876548")]
+        [InlineData("GO", "101031051", "101031050")]
         [InlineData("MA", "120000385", "120000386")]
         [InlineData("MG", "0620002140020", "0620002140021")]
         [InlineData("MT", "00130000019", "00130000010")]
