@@ -1473,28 +1473,28 @@ namespace Meus_Controles
                 // twice has no extra effect.
                 if (colunas_decimais.Contains(Columns[CurrentCell.ColumnIndex].Name)) {
                     // Decimal columns allow anything char.IsNumber accepts, which includes Unicode
-                    // numeric characters beyond 0-9, plus backspace (code 8), the comma and the
+                    // numeric characters beyond 0-9, plus backspace (Keys.Back), the comma and the
                     // minus sign. Every other character is swallowed, including control characters
                     // produced by Ctrl combinations. The '-' is accepted at any position and any
                     // number of times by this test.
-                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8 & e.KeyChar!=',' & e.KeyChar!='-') {
+                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back & e.KeyChar!=',' & e.KeyChar!='-') {
                         e.Handled = true;
                     }
                     // The comma is the only decimal separator this code knows. It does not follow
                     // the current culture's separator.
-                    int indexOfSperatorInText = 0;
+                    int indexOfSeparatorInText = 0;
                     // EditedFormattedValue is the text as it was before this key is applied. When
                     // that text is exactly "0,00" the index keeps its starting value of 0, which
                     // the test below still counts as a comma being present. So a comma is refused
                     // in that case as well. For any other text, IndexOf returns -1 when there is
                     // no comma. Example: "12" allows ',' while "12,5" refuses a second one.
                     if (CurrentCell.EditedFormattedValue.ToString() != "0,00")
-                        indexOfSperatorInText = CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
+                        indexOfSeparatorInText = CurrentCell.EditedFormattedValue.ToString().IndexOf(',');
 
                     // The test looks at the whole current text, not at what a selection would
                     // replace. So ',' is refused even when the existing comma is selected and
                     // about to be overwritten.
-                    if (e.KeyChar == ',' & indexOfSperatorInText > -1) {
+                    if (e.KeyChar == ',' & indexOfSeparatorInText > -1) {
                         e.Handled = true;
                     }
                 }
@@ -1508,7 +1508,7 @@ namespace Meus_Controles
                     // Numeric columns accept only char.IsNumber characters and backspace. ',' and
                     // '-' are refused here, so fractional and negative values cannot be typed into
                     // these columns.
-                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != 8) {
+                    if (!char.IsNumber(e.KeyChar) & e.KeyChar != (char)Keys.Back) {
                         e.Handled = true;
                     }
                 }
