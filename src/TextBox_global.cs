@@ -92,10 +92,9 @@ namespace Meus_Controles {
             base.OnValidating(e);
             switch (this.FTipo) {
                 case TipoValida.CNPJ_CPF:
-                    string campo = this.Text;
                     // Only warns. e.Cancel is never set, so focus still moves on after an invalid
                     // number.
-                    TestaCampoCgcCic(campo);
+                    TestaCampoCgcCic(this.Text);
                     break;
                 case TipoValida.IE:
                     // Only warns, like the CNPJ_CPF branch. Valor holds the state code.
@@ -162,12 +161,12 @@ namespace Meus_Controles {
         public bool Cpf(String cpf) {
             try {
                 String digVerific = cpf.Substring(9, 2);
-                int soma;
+                int i;
                 int digPrim = 0;
 
-                for (soma = 0; soma < 9; ++soma) {
+                for (i = 0; i < 9; ++i) {
                     digPrim = digPrim +
-                           (Convert.ToInt32(cpf.Substring(soma, 1)) * (10 - soma));
+                           (Convert.ToInt32(cpf.Substring(i, 1)) * (10 - i));
                 }
                 // Weights are positive, so a sum of zero means all nine digits are zero, and that
                 // is rejected.
@@ -182,9 +181,9 @@ namespace Meus_Controles {
                 // are weighted 11 down to 3.
                 digPrim = digPrim * 2;
 
-                for (soma = 0; soma < 9; ++soma) {
+                for (i = 0; i < 9; ++i) {
                     digPrim = digPrim +
-                          (Convert.ToInt32(cpf.Substring(soma, 1)) * (11 - soma));
+                          (Convert.ToInt32(cpf.Substring(i, 1)) * (11 - i));
                 }
                 digPrim = 11 - digPrim % 11;
                 if (digPrim > 9) { digPrim = 0; }
