@@ -139,7 +139,7 @@ namespace Meus_Controles
                         // The underscore is MaskedTextBox's default prompt character, so unfilled
                         // prompts at either end are removed. A value of 99999 skips the CPF/CNPJ
                         // test entirely.
-                        string cc = this.Text.ToString().Replace(",","").Replace("/","").Replace("-","").Replace(".","").Trim('_');
+                        string cc = this.Text.Replace(",","").Replace("/","").Replace("-","").Replace(".","").Trim('_');
                         if (cc != "99999")
                         {
                             if (TestaCampoCgcCic(cc) == false)
@@ -153,7 +153,7 @@ namespace Meus_Controles
                         // Unlike the CPF/CNPJ branch, no prompt characters are trimmed. An
                         // unfilled position stays in the string and makes the digit parse throw,
                         // so the number is reported invalid.
-                        string IE = this.Text.ToString().Replace(",","").Replace("/","").Replace("-","").Replace(".","");
+                        string IE = this.Text.Replace(",","").Replace("/","").Replace("-","").Replace(".","");
                         if (InscricaoEstadual(IE,valores) == false)
                         {
                             DialogResult result = MessageBox.Show("I.E INVÁLIDO !!! TENTAR NOVAMENTE ?", "ERRO !!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -389,7 +389,6 @@ namespace Meus_Controles
             {
                 // A string shorter than 11 characters makes Substring throw, and the catch turns
                 // that into false.
-                string aux1 = cpf.Substring(0, 9);
                 string aux2 = cpf.Substring(9, 2);
                 for (i = 0; i < 9; i++)
                 {
@@ -660,7 +659,7 @@ namespace Meus_Controles
                             // The index-7 check digit, computed above, enters this sum with weight
                             // 2 (digito2[6]). So the two digits cannot be computed in the opposite
                             // order.
-                            vlrsoma = vlrsoma + (Convert.ToInt32(digito) * digito2[6]);
+                            vlrsoma = vlrsoma + (digito * digito2[6]);
                             
                             nresto = vlrsoma % 10;
                             
@@ -695,7 +694,7 @@ namespace Meus_Controles
                                     vlrsoma = vlrsoma + Convert.ToInt32(ie.Substring(i,1)) * digito2[i];
                                 // Same order as the modulus-10 branch: the index-7 digit is added
                                 // with weight 2 before the index-6 digit is derived.
-                                vlrsoma = vlrsoma + (Convert.ToInt32(digito) * digito2[6]);
+                                vlrsoma = vlrsoma + (digito * digito2[6]);
                                 nresto = vlrsoma % 11;
                                 if ((nresto == 0) || (nresto == 1))
                                     resto = 0;
